@@ -1,0 +1,14 @@
+using UnityEngine;
+using UnityEngine.UI;
+public class hpBar : MonoBehaviour {
+
+	public void Update () {
+		// Fill expects health in the 0 to 1 range; Find runs every frame.
+		GameObject obj = GameObject.Find("wiro");
+		WiroController anchieta = obj.GetComponent<WiroController>();
+		var currentStamina = anchieta.HP;
+		var image = this.GetComponent<Image>();
+		image.fillAmount = currentStamina;
+	}
+
+}
