@@ -12,9 +12,8 @@ public class terrainDest : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// DeltaAngle wraps the x difference modulo 360, so tiles 20 units apart, or 20 past a
-		// multiple of 360, are destroyed.
-		if(Mathf.Abs(Mathf.DeltaAngle(terrainPos.position.x, player.position.x)) > 20){
+		// A tile more than 20 units along x from the player is destroyed.
+		if(Mathf.Abs(terrainPos.position.x - player.position.x) > 20){
 			Destroy(this.gameObject);
 		}
 	}
