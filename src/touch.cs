@@ -2,6 +2,8 @@ using UnityEngine;
 
 public class touch : MonoBehaviour
 {
+	private bool entered;
+
 	void Update() 
 	{ 
 		// Nothing to do with no touches.
@@ -16,12 +18,20 @@ public class touch : MonoBehaviour
 					// Touches are turned into mouse enter and exit messages so mouse handlers also
 					// work on touch screens.
 					SendMessage("OnMouseEnter");
+					entered = true;
 				}
 				
-				if (Input.GetTouch(i).phase == TouchPhase.Ended)
+				if (Input.GetTouch(i).phase == TouchPhase.Ended || Input.GetTouch(i).phase == TouchPhase.Canceled)
 				{    
 					SendMessage("OnMouseExit");
+					entered = false;
 				}
+			}
+			// A touch that began here may end or be cancelled off the texture: it leaves it too.
+			else if (entered && (Input.GetTouch(i).phase == TouchPhase.Ended || Input.GetTouch(i).phase == TouchPhase.Canceled))
+			{
+				SendMessage("OnMouseExit");
+				entered = false;
 			}
 		}
 	}

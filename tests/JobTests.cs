@@ -287,6 +287,12 @@ public class JobTests {
 			new Touch { position = new Vector2(60, 20), phase = TouchPhase.Ended } };
 		Engine.Frame(0.02f);
 		Assert.Equal("enter exit ", hover.seen);
+		// A touch that slides off the texture before it ends still leaves it.
+		Input.touches = new[] { new Touch { position = new Vector2(50, 10), phase = TouchPhase.Began } };
+		Engine.Frame(0.02f);
+		Input.touches = new[] { new Touch { position = new Vector2(200, 10), phase = TouchPhase.Ended } };
+		Engine.Frame(0.02f);
+		Assert.Equal("enter exit enter exit ", hover.seen);
 	}
 
 	[Fact]

@@ -61,7 +61,7 @@ namespace UnityEngine {
 	}
 
 	public enum KeyCode { Escape, Space }
-	public enum TouchPhase { Began, Ended }
+	public enum TouchPhase { Began, Ended, Canceled }
 
 	public struct Touch {
 		public Vector2 position;
