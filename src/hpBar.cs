@@ -5,10 +5,9 @@ public class hpBar : MonoBehaviour {
 	public void Update () {
 		// Fill expects health in the 0 to 1 range; Find runs every frame.
 		GameObject obj = GameObject.Find("wiro");
-		WiroController anchieta = obj.GetComponent<WiroController>();
-		var currentStamina = anchieta.HP;
+		WiroController wiro = obj.GetComponent<WiroController>();
 		var image = this.GetComponent<Image>();
-		image.fillAmount = currentStamina;
+		image.fillAmount = wiro.HP;
 	}
 
 }

@@ -4,10 +4,9 @@ public class hpBarJurus : MonoBehaviour {
 
 	public void Update () {
 		GameObject obj = GameObject.Find("wiro");
-		WiroController anchieta = obj.GetComponent<WiroController>();
-		// Special gauge reads 0 to 1; fillAmount clamps anything above.
-		var currentStamina = anchieta.HPspecial;
+		WiroController wiro = obj.GetComponent<WiroController>();
 		var image = this.GetComponent<Image>();
-		image.fillAmount = currentStamina;
+		// Special gauge reads 0 to 1; fillAmount clamps anything above.
+		image.fillAmount = wiro.HPspecial;
 	}
 }

@@ -5,9 +5,8 @@ public class hpBarMusuh : MonoBehaviour {
 	public void Update () {
 		// Needs an object named exactly raja in the scene.
 		GameObject obj = GameObject.Find("raja");
-		enemyRaja anchieta = obj.GetComponent<enemyRaja>();
-		var currentStamina = anchieta.HP;
+		enemyRaja raja = obj.GetComponent<enemyRaja>();
 		var image = this.GetComponent<Image>();
-		image.fillAmount = currentStamina;
+		image.fillAmount = raja.HP;
 	}
 }
