@@ -1,17 +1,17 @@
 using UnityEngine;
 
 public class eatKapak : MonoBehaviour {
-	WiroController HPspecial;
+	WiroController wiro;
 	// Use this for initialization
 	void Start () {
-		HPspecial = GameObject.Find("wiro").GetComponent<WiroController>();
+		wiro = GameObject.Find("wiro").GetComponent<WiroController>();
 	}
 
 	void OnTriggerEnter2D(Collider2D col) {
 		if(col.tag == "Player") {
 			Destroy(this.gameObject);
 			// Three pickups add roughly 1.0, a full special gauge.
-			HPspecial.HPspecial +=0.33333334f;
+			wiro.HPspecial +=0.33333334f;
 		}
 	}
 }
