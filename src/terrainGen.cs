@@ -32,7 +32,7 @@ public class terrainGen : MonoBehaviour {
 				// Places a new tile exactly one xDiff beyond the last one, so tiles line up edge
 				// to edge.
 				float newX = lastX + xDiff;
-				var newTerrain = Instantiate (terrain, new Vector3(newX, yPos, zPos), Quaternion.identity) as GameObject;
+				Instantiate (terrain, new Vector3(newX, yPos, zPos), Quaternion.identity);
 				lastX = newX;
 			}
 		}
@@ -48,7 +48,7 @@ public class terrainGen : MonoBehaviour {
 			if(transform.position.x < lastX - xDiff)
 			{
 				float newX = lastX - xDiff;
-				var newTerrain = Instantiate (terrain,new Vector3(newX, yPos, zPos), Quaternion.identity) as GameObject;
+				Instantiate (terrain,new Vector3(newX, yPos, zPos), Quaternion.identity);
 				lastX = newX;
 			}
 		}
