@@ -1,4 +1,4 @@
-// The start: does the host's part on the engine's stand-in. It builds one level from the game's
+// The example: does the host's part on the engine's stand-in. It builds one level from the game's
 // scripts as its scene would, then plays about 70 s of it in frames of 0.02 s while walking wiro to
 // the right, and prints what the scripts do every 5 s.
 using System;

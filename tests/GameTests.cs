@@ -8,8 +8,8 @@ using Xunit;
 // The engine's state is static, as Unity's is.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class JobTests {
-	public JobTests() { Engine.Clear(); }
+public class GameTests {
+	public GameTests() { Engine.Clear(); }
 
 	static void Play(float seconds) {
 		for (int i = (int)Math.Round(seconds / 0.02f); i > 0; i--) Engine.Frame(0.02f);
